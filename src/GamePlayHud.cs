@@ -226,7 +226,7 @@ public class GamePlayHud : MonoBehaviour
 
     void Start()
     {
-
+        setTimer();
 
 
 

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public string name;
+        public string name { get; set; }
 
         public static T FindObjectOfType<T>() where T : Object
         {
