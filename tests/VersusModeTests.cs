@@ -1,30 +1,42 @@
 using System.Linq;
 using DrasaRo.TapIninique.Constants;
-using UnityEngine;
 using Xunit;
 
-public class VersusModeTests
+public class VersusModeTests : GameTest
 {
     [Fact]
     public void SevenEnemiesPlaceThePlayerAndTwoCompanions()
     {
-        PlayerPrefs.DeleteAll();
-        PlayerPrefs.SetInt("enemiesSpawn", 7);
-        GameObject[] Hidden(string name, int count) =>
-            Enumerable.Range(0, count).Select(i => { var o = new GameObject(name + i); o.SetActive(false); return o; }).ToArray();
-        var gen = new GameObject("versus").AddComponent<EnemiesGen_PPvsMode>();
-        gen.EnimiesSpawnArray = Hidden("enemy_", 12);
-        gen.CompanionSpawnArray = Hidden("companion_", 3);
-        gen.P_PosvsMod = Enumerable.Range(0, 12).Select(i => new GameObject("start_" + i)).ToArray();
-        foreach (var p in gen.P_PosvsMod) p.transform.position = new Vector3(p.name.Length, 0, 0);
-        gen.P_PosvsMod[6].transform.position = new Vector3(6, 0, 6);
-        gen.PlayervsMod = new GameObject("Player");
-        Engine.Run(Engine.FrameSeconds);
+        Run("set enemiesSpawn 7", "load VsModeScene");
 
-        Assert.All(gen.EnimiesSpawnArray.Take(7), e => Assert.True(e.activeSelf));
-        Assert.False(gen.EnimiesSpawnArray[7].activeSelf);
-        Assert.Equal(6, gen.PlayervsMod.transform.position.z);
-        Assert.Equal(new[] { true, true, false }, gen.CompanionSpawnArray.Select(c => c.activeSelf));
+        Assert.All(Enumerable.Range(0, 7), i => Assert.True(Shown("enemy_" + i)));
+        Assert.False(Shown("enemy_7"));
+        Assert.Equal(Find("start_6").transform.position.x, Find("Player").transform.position.x);
+        Assert.Equal(new[] { true, true, false }, new[] { Shown("companion_0"), Shown("companion_1"), Shown("companion_2") });
         Assert.Equal(2, Constant.NumOfComanion);
+    }
+
+    [Theory]
+    [InlineData(2, 0)]
+    [InlineData(3, 1)]
+    [InlineData(6, 2)]
+    [InlineData(9, 3)]
+    public void CompanionsFollowTheEnemyCount(int enemies, int companions)
+    {
+        Constant.NumOfComanion = -1;
+        Run("set enemiesSpawn " + enemies, "load VsModeScene");
+
+        Assert.Equal(companions, Enumerable.Range(0, 3).Count(i => Shown("companion_" + i)));
+        Assert.Equal(companions, Constant.NumOfComanion);
+    }
+
+    [Fact]
+    public void NoCountShowsNoEnemyAndKeepsTheCompanionCount()
+    {
+        Constant.NumOfComanion = 5;
+        Run("load VsModeScene");
+
+        Assert.DoesNotContain(Enumerable.Range(0, 12), i => Shown("enemy_" + i));
+        Assert.Equal(5, Constant.NumOfComanion);
     }
 }
