@@ -44,9 +44,9 @@ public static class Host
         {
             // The player enters the trigger of the named object, or the object named second does.
             var target = GameObject.Find(words[1]);
-            var other = words.Length == 3 ? GameObject.Find(words[2]) : GameObject.FindGameObjectWithTag("Player");
-            if (target == null || other?.GetComponent<Collider>() == null) Refuse("no such shown object with a collider");
-            else Then(() => Engine.Trigger(target, other.GetComponent<Collider>()));
+            var other = (words.Length == 3 ? GameObject.Find(words[2]) : GameObject.FindGameObjectWithTag("Player"))?.GetComponent<Collider>();
+            if (target == null || other == null) Refuse("no such shown object with a collider");
+            else Then(() => Engine.Trigger(target, other));
         }
         else
         {
