@@ -254,12 +254,12 @@ public class GamePlayHud : MonoBehaviour
         this.SoundManager.GetComponent<SoundManager>().PlaySound(2);
 
 
-        // This reads the stored level again, not the selectedLevel field, and with no default, so
-        // a missing key gives 0 and pays nothing.
-        switch (PlayerPrefs.GetInt("Selected_level"))
+        // This reads the stored level again, not the selectedLevel field; a missing key is level 1,
+        // as in Awake.
+        switch (PlayerPrefs.GetInt("Selected_level", 1))
         {
             case 1:
-                Debug.Log("Selected Level is " + PlayerPrefs.GetInt("Selected_level"));
+                Debug.Log("Selected Level is " + PlayerPrefs.GetInt("Selected_level", 1));
                 // Each level from 1 to 10 adds the same 1000 coins to a total that starts from 0;
                 // levels outside 1 to 10 add nothing.
                 PlayerPrefs.SetInt("TotalAmount", PlayerPrefs.GetInt("TotalAmount" , 0) + 1000);
@@ -331,10 +331,9 @@ public class GamePlayHud : MonoBehaviour
         }
 
         LevelComplete.SetActive(true);
-        // The unlock count rises by one on every win, even when replaying an earlier level, so
-        // replays can unlock levels ahead of the player. A missing key counts from 0 here but from
-        // 1 in Awake.
-        PlayerPrefs.SetInt("unlockLevel", PlayerPrefs.GetInt("unlockLevel", 0) + 1);
+        // The win unlocks the level after this one; replaying an earlier level unlocks nothing
+        // more. A missing key counts from 1, as in Awake.
+        PlayerPrefs.SetInt("unlockLevel", Mathf.Max(PlayerPrefs.GetInt("unlockLevel", 1), selectedLevel + 1));
         // Reread so the field matches the value just stored.
         unlockedLevel = PlayerPrefs.GetInt("unlockLevel", 1);
         Debug.Log("My Unlocked Level" + PlayerPrefs.GetInt("unlockLevel"));

@@ -58,6 +58,19 @@ public class GamePlayHudTests : GameTest
     }
 
     [Fact]
+    public void AWinUnlocksTheLevelAfterItAndAReplayUnlocksNothingMore()
+    {
+        Run("load StandKillingZombies", "call ShowLevelCompleteDialog", "wait 2");
+
+        Assert.Equal(1000, PlayerPrefs.GetInt("TotalAmount"));
+        Assert.Equal(2, PlayerPrefs.GetInt("unlockLevel"));
+
+        Run("set Selected_level 2", "set unlockLevel 5", "load StandKillingZombies", "call ShowLevelCompleteDialog", "wait 2");
+
+        Assert.Equal(5, PlayerPrefs.GetInt("unlockLevel"));
+    }
+
+    [Fact]
     public void LevelElevenPaysNothing()
     {
         Run("set Selected_level 11", "load StandKillingZombies", "call ShowLevelCompleteDialog");

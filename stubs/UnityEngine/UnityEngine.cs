@@ -174,6 +174,11 @@ namespace UnityEngine
         public static void Log(object message) => Engine.Log(message.ToString());
     }
 
+    public static class Mathf
+    {
+        public static int Max(int a, int b) => a > b ? a : b;
+    }
+
     /// <summary>A blank placeholder: a name and no sound data.</summary>
     public class AudioClip : Object
     {
